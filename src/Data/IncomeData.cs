@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Common.Util.Convert;
+using DateTime = System.DateTime;
 
 namespace App.Data
 {

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using Common.Data;
 using Common.Util.Log;
 using Common.Util.Convert;
+using DateTime = System.DateTime;
 using Common.Util.Security;
 using Common.Manager;
 

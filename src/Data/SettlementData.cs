@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using Common.Data;
 using Common.Util;
 using Common.Util.Convert;
-using Common.Util.Extend;
+using DateTime = System.DateTime;
 using Common.Manager;
 using App.Data.Database;
 

@@ -22,12 +22,12 @@ namespace App.Panels
 		private void SettleCategoryBtn_Click(object sender, EventArgs e)
 		{
 			// Each button opens its own settings panel through ChangeView.
-			this.ChangeView(nameof(SettleCategorySettingPanel));
+			this.ChangeView("SettleCategorySettingPanel");
 		}
 
 		private void IncomeCategoryBtn_Click(object sender, EventArgs e)
 		{
-			this.ChangeView(nameof(IncomeCategorySettingPanel));
+			this.ChangeView("IncomeCategorySettingPanel");
 		}
 
 		private void UserBtn_Click(object sender, EventArgs e)

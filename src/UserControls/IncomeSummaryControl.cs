@@ -1,5 +1,4 @@
 using App.Data;
-using Common.Implements;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Common.Implements;
 using Common.Data;
 using Common.Util;
 
