@@ -38,6 +38,8 @@ namespace Common.Config
         /// <param name="parent">パネルを配置する親コントロール</param>
         public void Start(Control parent)
         {
+            // 親のハンドルを先に作成する（親より先に作成した子のハンドルは表示されないため）
+            IntPtr parenthandle = parent.Handle;
             foreach (BasePanel panel in m_panellist)
             {
                 panel.View = this;

@@ -62,6 +62,15 @@ namespace Common.Panels
             set { BackBtn.Visible = value; }
         }
 
+        /// <summary>
+        /// 子コントロールの自動拡大縮小
+        /// </summary>
+        /// <remarks>パネルは設計時の配置で表示します（フォントの寸法が異なる環境でも崩れないように）。</remarks>
+        protected override bool ScaleChildren
+        {
+            get { return false; }
+        }
+
         #endregion
 
         #region コンストラクタ
@@ -87,6 +96,14 @@ namespace Common.Panels
         {
             m_name = name;
             m_title = title;
+        }
+
+        /// <summary>
+        /// 自動拡大縮小
+        /// </summary>
+        /// <remarks>パネル自体も設計時の大きさのまま拡大縮小しません。</remarks>
+        protected override void ScaleControl(System.Drawing.SizeF factor, BoundsSpecified specified)
+        {
         }
 
         /// <summary>
