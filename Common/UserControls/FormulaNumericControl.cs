@@ -48,9 +48,29 @@ namespace Common.UserControls
             ChangingText = false;
         }
 
+        /// <summary>
+        /// 入力欄を上下ボタンに重ならない幅にする
+        /// </summary>
+        /// <remarks>Monoは入力欄を上下ボタンの下まで広げるため、右寄せの値が隠れる。</remarks>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            Controls[1].Width = Controls[0].Left;
+        }
+
         #endregion
 
         #region イベント
+
+        /// <summary>
+        /// フォーカスを失ったら入力された式を計算する
+        /// </summary>
+        /// <remarks>MonoはValidateEditTextを通さずに数値として読み直すため、式が失われる。</remarks>
+        protected override void OnLostFocus(EventArgs e)
+        {
+            if (UserEdit) ValidateEditText();
+            base.OnLostFocus(e);
+        }
 
         /// <summary>
         /// 式に使う記号の入力を許可する

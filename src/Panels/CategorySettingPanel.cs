@@ -194,6 +194,10 @@ namespace App.Panels
 			var order = Rows.Select(row => row.Data.Order).DefaultIfEmpty(0UL).Max() + 1;
 			AddRow(new CategoryData { Name = string.Empty, Order = order });
 			Edited = true;
+
+			// 追加した行を見える位置に出す
+			var added = Rows.Last();
+			(added.Parent as ScrollableControl).ScrollControlIntoView(added);
 		}
 
 		private void DeleteBtn_Click(object sender, EventArgs e)

@@ -210,6 +210,10 @@ namespace App.Panels
 		{
 			AddRow(new UserData { Name = string.Empty }, false);
 			Edited = true;
+
+			// 追加した行を見える位置に出す
+			var added = Rows.Last();
+			(added.Parent as ScrollableControl).ScrollControlIntoView(added);
 		}
 
 		private void DeleteBtn_Click(object sender, EventArgs e)

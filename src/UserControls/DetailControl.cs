@@ -190,6 +190,7 @@ namespace App.UserControls
         /// <summary>
         /// 絞込条件に合う明細を日付順で一覧に表示する
         /// </summary>
+        /// <remarks>行を追加すると先頭行が選択されるため、選択していない明細を操作しないよう選択を解除します。</remarks>
         protected void ShowList()
         {
             DetailGrd.Rows.Clear();
@@ -197,6 +198,7 @@ namespace App.UserControls
             {
                 DetailGrd.Rows[DetailGrd.Rows.Add(GetValues(data))].Tag = data;
             });
+            DetailGrd.ClearSelection();
         }
 
         /// <summary>

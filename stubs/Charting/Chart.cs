@@ -114,7 +114,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
             var plot = new Rectangle(band.X + 80, band.Y + 40, band.Width - 100, band.Height - 66);
             if (plot.Width <= 0 || plot.Height <= 0) return;
 
-            // Y range always includes zero; a flat range gets a height of one.
+            // Y range always includes zero; a flat range gets one unit per tick, so whole-number labels stay distinct.
+            const int ticks = 4;
             double min = 0, max = 0;
             foreach (Series s in list)
             {
@@ -124,12 +125,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     max = Math.Max(max, p.YValue);
                 }
             }
-            if (max - min <= 0) max = min + 1;
+            if (max - min <= 0) max = min + ticks;
             Func<double, float> toY = v => (float)(plot.Bottom - (v - min) / (max - min) * plot.Height);
 
             // 軸タイトル、Y目盛と目盛線
             g.DrawString(area.AxisY.Title, font, Brushes.Black, band.X + 4, band.Y + 4);
-            const int ticks = 4;
             for (int t = 0; t <= ticks; t++)
             {
                 double v = min + (max - min) * t / ticks;
