@@ -44,7 +44,7 @@ namespace CommonTests
         }
 
         [Fact]
-        public void FiscalYearStartingInApril()
+        public void FiscalYear_EdgesForStartMonths4And1()
         {
             NewManager(4);
             Assert.Equal(2020, Common.Util.Convert.DateTime.GetFiscalYear(new DateTime(2021, 3, 31, 23, 59, 59)));
@@ -52,11 +52,7 @@ namespace CommonTests
             Assert.Equal(new DateTime(2021, 4, 1), Common.Util.Convert.DateTime.FirstOfFiscalYear(2021));
             Assert.Equal(new DateTime(2021, 4, 1), Common.Util.Convert.DateTime.FirstOfFiscalYear(new DateTime(2022, 1, 15)));
             Assert.Equal(new DateTime(2022, 3, 31), Common.Util.Convert.DateTime.LastOfFiscalYear(2021));
-        }
 
-        [Fact]
-        public void FiscalYearStartingInJanuary()
-        {
             NewManager(1);
             Assert.Equal(2021, Common.Util.Convert.DateTime.GetFiscalYear(new DateTime(2021, 1, 1)));
             Assert.Equal(2021, Common.Util.Convert.DateTime.GetFiscalYear(new DateTime(2021, 12, 31, 23, 0, 0)));
