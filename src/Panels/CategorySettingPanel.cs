@@ -205,11 +205,6 @@ namespace App.Panels
 			var rows = CategoryList.SelectedItems.Cast<CategorySettingControl>().Where(row => row.Data.ID != 1).ToList();
 			if (rows.Count < 1) return;
 
-			using (var dlg = new YesNoDialog("選択した行を削除しますか？"))
-			{
-				if (dlg.ShowDialog(this) != DialogResult.OK) return;
-			}
-
 			// 未保存の新規行(ID 0)は一覧から除くだけ
 			var ids = rows.Where(row => row.Data.ID != 0).Select(row => row.Data.ID).ToList();
 			rows.ForEach(row => CategoryList.RemoveItem(row));

@@ -221,11 +221,6 @@ namespace App.Panels
 			var rows = UserList.SelectedItems.Cast<UserSettingControl>().Where(row => row.Data.ID != 1).ToList();
 			if (rows.Count < 1) return;
 
-			using (var dlg = new YesNoDialog("選択した行を削除しますか？"))
-			{
-				if (dlg.ShowDialog(this) != DialogResult.OK) return;
-			}
-
 			// 未保存の新規行(ID 0)は一覧から除くだけ
 			var ids = rows.Where(row => row.Data.ID != 0).Select(row => row.Data.ID).ToList();
 			rows.ForEach(row => UserList.RemoveItem(row));
