@@ -143,7 +143,7 @@ namespace App.Panels
             //------------------
             // 選択コントロール
             //------------------
-            this.SelectYearCtl.Year = DateTime.Today.Year;
+            this.SelectYearCtl.Year = Common.Util.Convert.DateTime.GetFiscalYear(DateTime.Today);
             
             // データセット
             this.SetData();
