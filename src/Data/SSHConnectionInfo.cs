@@ -86,15 +86,15 @@ namespace App.Data
             /// </summary>
             public void AddForward(SSHForwardedPortData forward)
             {
-                // Duplicates are skipped by value equality, but the added event still fires for a
-                // duplicate.
+                // Duplicates are skipped by value equality, and the added event fires only for an
+                // entry that was added.
                 if (!m_forwardlist.Contains(forward))
                 {
                     m_forwardlist.Add(forward);
-                }
 
-                //ポートフォワード情報が追加された。
-                ForwardedPortAdded?.Invoke(forward);
+                    //ポートフォワード情報が追加された。
+                    ForwardedPortAdded?.Invoke(forward);
+                }
             }
 
             /// <summary>

@@ -175,7 +175,7 @@ namespace App.Data
 				{
 					addclist.Add(new CategoryData(){
 						Name=row[0],
-						Order=current_data.Max(cdata=>cdata.Order) + order++
+						Order=current_data.Select(cdata=>cdata.Order).DefaultIfEmpty(0UL).Max() + order++
 					});
 				}
 			});

@@ -182,7 +182,7 @@ namespace App.Data
 				{
 					addclist.Add(new CategoryData(){
 						Name=row[2],
-						Order=clist.Max(cdata=>cdata.Order) + order++
+						Order=clist.Select(cdata=>cdata.Order).DefaultIfEmpty(0UL).Max() + order++
 					});
 				}
 

@@ -119,10 +119,14 @@ namespace App.Panels
                     })
                     { Message = "出力中..." })
                     {
-                        // Any result other than OK, whether cancelled or failed, ends here without
-                        // a completion message.
+                        // Any result other than OK is a failure (the dialog cannot be cancelled):
+                        // the error is shown instead of a completion message.
                         if (pg1.ShowDialog(this) != DialogResult.OK)
                         {
+                            using (MessageDialog dlg3 = new MessageDialog() { Title = "エラー", Message = pg1.Exception.Message })
+                            {
+                                dlg3.ShowDialog(this);
+                            }
                             return;
                         }
                         using (MessageDialog dlg2 = new MessageDialog() { Title = "完了", Message = "出力しました。" })
@@ -223,9 +227,13 @@ namespace App.Panels
                     })
                     { Message = "出力中..." })
                     {
-                        // As in ExportPayment, a non-OK result ends without a message.
+                        // As in ExportPayment, a non-OK result shows the error.
                         if (pg1.ShowDialog(this) != DialogResult.OK)
                         {
+                            using (MessageDialog dlg3 = new MessageDialog() { Title = "エラー", Message = pg1.Exception.Message })
+                            {
+                                dlg3.ShowDialog(this);
+                            }
                             return;
                         }
                         using (MessageDialog dlg2 = new MessageDialog() { Title = "完了", Message = "出力しました。" })
@@ -313,9 +321,13 @@ namespace App.Panels
                 })
                 { Message = "出力中..." })
                 {
-                    // A non-OK result returns quietly.
+                    // A non-OK result shows the error.
                     if (pg1.ShowDialog(this) != DialogResult.OK)
                     {
+                        using (MessageDialog dlg3 = new MessageDialog() { Title = "エラー", Message = pg1.Exception.Message })
+                        {
+                            dlg3.ShowDialog(this);
+                        }
                         return;
                     }
                     using (MessageDialog dlg2 = new MessageDialog() { Title = "完了", Message = "出力しました。" })
@@ -396,9 +408,13 @@ namespace App.Panels
                 })
                 { Message = "出力中..." })
                 {
-                    // A non-OK result returns quietly.
+                    // A non-OK result shows the error.
                     if (pg1.ShowDialog(this) != DialogResult.OK)
                     {
+                        using (MessageDialog dlg3 = new MessageDialog() { Title = "エラー", Message = pg1.Exception.Message })
+                        {
+                            dlg3.ShowDialog(this);
+                        }
                         return;
                     }
                     using (MessageDialog dlg2 = new MessageDialog() { Title = "完了", Message = "出力しました。" })

@@ -92,6 +92,8 @@ namespace App.Panels
                 // Reached only on Yes; leaving then proceeds with true after saving, while Cancel
                 // keeps the panel and No discards the changes.
                 RegistData(false);
+                // The save failed when the edits are still pending: stay on the panel.
+                if (Edited) return false;
             }
 
             return true;
@@ -159,6 +161,14 @@ namespace App.Panels
             {
                 if (InvokeRequired) Invoke((MethodInvoker)(() => { dlg.ShowDialog(this); }));
                 else dlg.ShowDialog(this);
+
+                // A failed save shows the error and keeps the edits, with no success message.
+                if (dlg.Exception != null)
+                {
+                    using (var msg = new MessageDialog { Title = "エラー", Message = dlg.Exception.Message })
+                        msg.ShowDialog(this);
+                    return;
+                }
             }
 
             // Cleared before the message and before SetNewData or ChangeView, so a later

@@ -21,6 +21,8 @@ namespace App.UserControls
         public void SetData(List<CategoryData> categorylist, Dictionary<ulong, decimal> incomelist, decimal allamount)
         {
             this.TotalCtl.Amount = allamount;
+            // The old rows are disposed so their handles are released.
+            for (int i = this.CategoryPnl.Controls.Count - 1; i >= 0; i--) this.CategoryPnl.Controls[i].Dispose();
             // Clear first so repeated calls replace the rows instead of adding to them.
             this.CategoryPnl.Controls.Clear();
             // Every category ID must be a key in incomelist; a missing one throws

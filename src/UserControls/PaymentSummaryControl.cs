@@ -27,6 +27,8 @@ namespace App.UserControls
         public void SetData(List<CategoryData> categorylist, Dictionary<ulong, decimal> paymentlist, decimal allamount)
         {
             this.TotalCtl.Amount = allamount;
+            // 前の行は破棄してハンドルを解放する
+            for (int i = this.CategoryPnl.Controls.Count - 1; i >= 0; i--) this.CategoryPnl.Controls[i].Dispose();
             this.CategoryPnl.Controls.Clear();
             categorylist.ForEach(
                 (category) => this.AddData(category.Name, paymentlist[category.ID])

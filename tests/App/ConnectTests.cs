@@ -1,7 +1,9 @@
 using System.Linq;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using App.Data.Database;
 using App.Manager;
+using App.Manager.Database;
 using MySql.Data.MySqlClient;
 using Xunit;
 
@@ -29,6 +31,19 @@ namespace AppTests
                 .LoadData("DBバージョン", DBSystemDataItem.ColumnSystemData.tvalue) as string;
         }
 
+        /// <summary>ローカルのポートが接続を受け付けるか</summary>
+        private static bool Listening(int port)
+        {
+            try
+            {
+                using (new TcpClient("127.0.0.1", port)) return true;
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
         [Fact]
         public void Connect_CreatesDatabaseAndSeeds_SecondConnectionKeepsThem()
         {
@@ -53,6 +68,9 @@ namespace AppTests
                     Assert.Equal("未指定", categories.Single(c => c.ID == 1).Name);
                     Assert.Contains(categories, c => c.Name == "クレジットインポート");
                     Assert.Equal("未指定", TestProgram.Manager.DataItem<App.Data.UserDataItem>("ユーザデータ管理").GetName(1));
+                    // サーバがTLSに対応していれば、接続は暗号化される
+                    var cipher = TestProgram.Manager.DBManager.Execute("SHOW SESSION STATUS LIKE 'Ssl_cipher'", DBManager.SQLExecuteType.Reader).GetRowData(0)[1];
+                    Assert.NotEqual("", cipher);
                     form.Close();
                 }
                 Assert.Equal(6, Tables("spab_connect").Length);
@@ -60,15 +78,27 @@ namespace AppTests
         }
 
         [Fact]
-        public void Connect_ThroughSSHTunnel_ReachesMainPanel()
+        public void Connect_ThroughSSHTunnel_ReachesMainPanel_RetryStopsTheOldForward()
         {
             UiThread.Run(() =>
             {
                 TestProgram.DropDatabase("spab_ssh");
-                var form = TestProgram.Start("spab_ssh", ssh: true);
-                Assert.Equal("MainPanel", TestProgram.Current(form));
-                Assert.Equal(DataManagerDB.DBVERSION.ToString(), StoredVersion());
-                form.Close();
+                using (var answerer = new DialogAnswerer())
+                {
+                    // DBのパスワードを誤っても、SSH接続と転送（13306）は始まっている
+                    var form = TestProgram.Start("spab_ssh", ssh: true, password: "wrong", answerer: answerer);
+                    Assert.Equal("LoginPanel", TestProgram.Current(form));
+                    Assert.True(Listening(13306));
+
+                    // 転送元ポートを変えて接続し直すと、前の転送は止まる
+                    TestProgram.Find<NumericUpDown>(form, "LocalPortNum").Value = 13307;
+                    TestProgram.Find<TextBox>(form, "PasswordTxb").Text = TestProgram.DBPassword;
+                    TestProgram.Find<Button>(form, "ConnectBtn").PerformClick();
+                    Assert.Equal("MainPanel", TestProgram.Current(form));
+                    Assert.Equal(DataManagerDB.DBVERSION.ToString(), StoredVersion());
+                    Assert.False(Listening(13306));
+                    form.Close();
+                }
             });
         }
 
@@ -83,6 +113,40 @@ namespace AppTests
                     Assert.Equal("LoginPanel", TestProgram.Current(form));
                     Assert.Contains(answerer.Messages, m => m.Contains("Access denied"));
                     form.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void LostConnection_ReconnectsWithDialogsOnMainForm_ResetTableWithoutSeed()
+        {
+            TestProgram.Run("spab_reconnect", form =>
+            {
+                var db = TestProgram.Manager.DBManager;
+                // 切断中にデータベースが無くなっていれば、再接続で作成を尋ねる
+                db.CloseConnection();
+                TestProgram.DropDatabase("spab_reconnect");
+                using (var answerer = new DialogAnswerer())
+                {
+                    Assert.NotNull(db.Execute("SELECT 1", DBManager.SQLExecuteType.Scalar));
+                    Assert.Contains("データベース[spab_reconnect]を作成しますか？", answerer.Messages);
+                }
+
+                // 再接続に失敗すれば、エラーを表示して結果はnull
+                db.CloseConnection();
+                var info = (TestProgram.Manager.DataItem("データベース情報管理") as DBInfoItem).DBInfo;
+                info.SetInfo(info.Server, info.PortNo, info.Database, info.User, "wrong", false);
+                using (var answerer = new DialogAnswerer())
+                {
+                    Assert.Null(db.Execute("SELECT 1", DBManager.SQLExecuteType.Scalar));
+                    Assert.Contains(answerer.Messages, m => m.Contains("Access denied"));
+                }
+                info.SetInfo(info.Server, info.PortNo, info.Database, info.User, TestProgram.DBPassword, false);
+
+                // 初期データの無いテーブルも作り直せる
+                using (new DialogAnswerer())
+                {
+                    Assert.True(db.ResetTable(new DBSettlementDataItem()));
                 }
             });
         }

@@ -146,6 +146,9 @@ namespace AppTests
 
             TestProgram.Run(EmptyDatabase, form =>
             {
+                // カテゴリが一つも無くても、ファイルのカテゴリが追加される
+                SettleCategories.RemoveData(SettleCategories.GetList().ConvertAll(c => c.ID));
+                IncomeCategories.RemoveData(IncomeCategories.GetList().ConvertAll(c => c.ID));
                 Settles.ImportCSV(settlefile);
                 Incomes.ImportCSV(incomefile);
                 var settles = Settles.GetList(May);
@@ -190,6 +193,8 @@ namespace AppTests
                     Assert.Equal(File.ReadAllText(file), File.ReadAllText(again));
                 }
                 RoundTrip(Users.ImportCSV, Users.ExportCSV, userfile);
+                // カテゴリが一つも無くても読み込める
+                SettleCategories.RemoveData(SettleCategories.GetList().ConvertAll(c => c.ID));
                 RoundTrip(SettleCategories.ImportCSV, SettleCategories.ExportCSV, settlefile);
                 RoundTrip(IncomeCategories.ImportCSV, IncomeCategories.ExportCSV, incomefile);
                 Assert.True(SettleCategories.GetList().Single(c => c.Name == "旅行").Order > SettleCategories.GetList().Single(c => c.Name == "外食").Order);

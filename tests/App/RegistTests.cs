@@ -147,6 +147,34 @@ namespace AppTests
         }
 
         [Fact]
+        public void Regist_SaveFails_ErrorShownEditsKeptLeavingAsksAgain()
+        {
+            TestProgram.Run("spab_regist_fail", form =>
+            {
+                // 金額が列（BIGINT）に収まらなければ保存は失敗する
+                foreach (var (open, amount) in new[] { ("AddSettleBtn", "CashNum"), ("RegistIncomeBtn", "AmountNum") })
+                {
+                    Press(form, open);
+                    Field<TextBox>(form, "NameTxb").Text = "桁違い";
+                    Field<NumericUpDown>(form, amount).Value = 100000000000000000000m;
+                    var messages = Press(form, "RegistBtn");
+                    Assert.Contains(messages, m => m.Contains("Out of range"));
+                    Assert.DoesNotContain("登録しました。", messages);
+                    Assert.True(Field<Button>(form, "RegistBtn").Enabled);
+
+                    // 戻るときに保存を選んでも、失敗すれば留まる
+                    Assert.DoesNotContain("登録しました。", Press(form, "BackBtn", DialogResult.Yes));
+                    Assert.NotEqual("MainPanel", TestProgram.Current(form));
+                    Assert.Equal("桁違い", Field<TextBox>(form, "NameTxb").Text);
+                    Press(form, "BackBtn", DialogResult.No);
+                    Assert.Equal("MainPanel", TestProgram.Current(form));
+                }
+                Assert.Empty(Settles.GetList(DateTime.Now, true));
+                Assert.Empty(TestProgram.Manager.DataItem<IncomeDataItem>("収入データ管理").GetList(DateTime.Now, true));
+            });
+        }
+
+        [Fact]
         public void RegistIncome_NewFromMainPanel_InMonthsIncomeList()
         {
             TestProgram.Run("spab_regist_income", form =>

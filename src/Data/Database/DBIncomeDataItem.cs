@@ -164,7 +164,7 @@ namespace App.Data.Database
             lock (dbmanager)
             {
                 // If the statement fails, the rollback undoes the whole batch and the exception is
-                // swallowed, so callers get no failure signal.
+                // rethrown to the caller.
                 dbmanager.BeginTransaction();
                 try
                 {
@@ -174,6 +174,7 @@ namespace App.Data.Database
                 catch
                 {
                     dbmanager.RollBack();
+                    throw;
                 }
             }
         }
@@ -193,7 +194,7 @@ namespace App.Data.Database
             sql += string.Format("UPDATE {0} SET categoryid = ?cateid, lastupdate = ?lastupdate", TableName);
             paramlist.Add(new MySqlParameter("?cateid", categoryid));
             paramlist.Add(new MySqlParameter("?lastupdate", now.ToString(DATETIME_FORMAT)));
-            // An empty idlist yields "IN ()", a syntax error, which is caught and rolled back.
+            // An empty idlist yields "IN ()", a syntax error, which is rolled back and rethrown.
             sql += string.Format(" WHERE id IN ({0});", string.Join<ulong>(",", idlist));
 
             DBManager dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager;
@@ -209,6 +210,7 @@ namespace App.Data.Database
                 catch
                 {
                     dbmanager.RollBack();
+                    throw;
                 }
             }
         }
@@ -228,7 +230,7 @@ namespace App.Data.Database
             sql += string.Format("UPDATE {0} SET userid = ?userid, lastupdate = ?lastupdate", TableName);
             paramlist.Add(new MySqlParameter("?userid", userid));
             paramlist.Add(new MySqlParameter("?lastupdate", now.ToString(DATETIME_FORMAT)));
-            // An empty idlist yields "IN ()", a syntax error, which is caught and rolled back.
+            // An empty idlist yields "IN ()", a syntax error, which is rolled back and rethrown.
             sql += string.Format(" WHERE id IN ({0});", string.Join<ulong>(",", idlist));
 
             DBManager dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager;
@@ -244,6 +246,7 @@ namespace App.Data.Database
                 catch
                 {
                     dbmanager.RollBack();
+                    throw;
                 }
             }
         }

@@ -181,7 +181,7 @@ namespace App.Data.Database
 			{
 				dbmanager.BeginTransaction();
 				// The batch is committed as a whole. If anything fails, the whole batch is rolled
-				// back, and the exception is swallowed, so the caller gets no signal.
+				// back and the exception is rethrown to the caller.
 				try
 				{
 					dbmanager.Execute(query, paramlist);
@@ -190,6 +190,7 @@ namespace App.Data.Database
 				catch
 				{
 					dbmanager.RollBack();
+					throw;
 				}
 			}
 
@@ -227,6 +228,7 @@ namespace App.Data.Database
 				catch
 				{
 					dbmanager.RollBack();
+					throw;
 				}
 			}
 		}
@@ -261,6 +263,7 @@ namespace App.Data.Database
 				catch
 				{
 					dbmanager.RollBack();
+					throw;
 				}
 			}
 		}

@@ -58,9 +58,8 @@ namespace App.Data.Database
 
 			string query = string.Empty;
 			query += string.Format("INSERT INTO {0} VALUES", TableName);
-			// The fixed row with id 0 is the placeholder user ("未指定"). Its id matches the DEFAULT
-			// '0' of settlements.userid. ON DUPLICATE KEY makes it possible to run this more than
-			// once.
+			// The placeholder user ("未指定"). The 0 lets AUTO_INCREMENT give the new table's first
+			// id, 1, which is the default user ID (GetDefaultID). This runs only on a new table.
 			query += string.Format(" (0,'未指定',{0})", nowTime.ToString(DATETIME_FORMAT));
 
 			query += " ON DUPLICATE KEY UPDATE name = VALUES(`name`), lastupdate = VALUES(`lastupdate`);";

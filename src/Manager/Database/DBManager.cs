@@ -71,7 +71,7 @@ namespace App.Manager.Database
                 CloseConnection();
                 // No database is named here. It is selected later in Init with "use", after it is
                 // created if missing.
-                m_connection.ConnectionString = $"server={dbinfo.Server};port={dbinfo.PortNo};user id={dbinfo.User};Password={dbinfo.Password};persist security info=True;Pooling=False;SslMode = None";
+                m_connection.ConnectionString = $"server={dbinfo.Server};port={dbinfo.PortNo};user id={dbinfo.User};Password={dbinfo.Password};persist security info=True;Pooling=False;SslMode = Preferred";
                 m_connection.Open();
                 Logger.Log("データベース接続を開始しました。", Logger.LogType.Database);
 
@@ -114,7 +114,9 @@ namespace App.Manager.Database
                 m_transaction = null;
             }
 
-            if (!IsClosed())
+            // A broken connection is closed too, since the connection string can only be set on a
+            // closed one.
+            if (m_connection.State != System.Data.ConnectionState.Closed)
             {
                 m_connection.Close();
                 Logger.Log("データベースから切断しました。", Logger.LogType.Database);
@@ -387,7 +389,12 @@ namespace App.Manager.Database
                     // implicitly, a failure partway leaves the table dropped or empty.
                     Execute($"DROP TABLE {table.TableName};");
                     Execute(table.CreateTable());
-                    Execute(table.Initialize(out paramlist), paramlist);
+                    // A table without initial data gives null, as in CheckTables.
+                    string initsql = table.Initialize(out paramlist);
+                    if (initsql != null)
+                    {
+                        Execute(initsql, paramlist);
+                    }
                     return true;
                 }
                 catch (Exception err)
@@ -499,9 +506,9 @@ namespace App.Manager.Database
                 return res;
             }
 
-            // The connection is reopened lazily with no dialog owner. Null is returned if that
-            // fails.
-            if (IsClosed() && !StartConnection(null))
+            // The connection is reopened lazily with the main form as dialog owner. Null is
+            // returned if that fails.
+            if (IsClosed() && !StartConnection(DataManager.GetInstance().MainForm))
             {
                 return res;
             }

@@ -231,11 +231,12 @@ namespace App.Manager.SSH
                 return true;
             }
 
-            // Matching here uses ==, not ForwardedPortComparer as in StartForwarding.
-            var port = m_client.ForwardedPorts.ToList().Find(forwarded => forwarded == forward);
+            // Matching uses ForwardedPortComparer as in StartForwarding, since the caller's port is
+            // often a new object built from the settings.
+            var port = m_client.ForwardedPorts.ToList().Find(forwarded => new ForwardedPortComparer().Equals(forwarded, forward));
             if(port != null && port.IsStarted)
             {
-                forward.Stop();
+                port.Stop();
             }
 
             // Always true, whether or not a port was found.
