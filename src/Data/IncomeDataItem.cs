@@ -233,12 +233,12 @@ namespace App.Data
 			}
 
 			// Whole months were loaded, so records are trimmed to the exact range before writing.
-			var filterd = ilist.Where(data=>range.IsWithinRange(data.Date)).ToList();
+			var filtered = ilist.Where(data=>range.IsWithinRange(data.Date)).ToList();
 
-			filterd.Sort();
+			filtered.Sort();
 
 			var header = new List<string>(){"日時","項目","カテゴリ","金額","備考","ユーザ"};
-			var strlist = filterd.ConvertAll(data=>data.ToCSV(citem.GetList(), uitem.GetList()));
+			var strlist = filtered.ConvertAll(data=>data.ToCSV(citem.GetList(), uitem.GetList()));
 			strlist.Insert(0, header);
 
 			Csv.Write(strlist, filepath);

@@ -226,12 +226,12 @@ namespace App.Data
 
 			// The month-by-month load covers whole months; this filter keeps only dates inside the
 			// range.
-			var filterd = slist.Where(data=>range.IsWithinRange(data.Date)).ToList();
+			var filtered = slist.Where(data=>range.IsWithinRange(data.Date)).ToList();
 
-			filterd.Sort();
+			filtered.Sort();
 
 			var header = new List<string>(){"日時","項目","カテゴリ","現金","クレジット","電子マネー","プリペイド","その他","回収","備考","ユーザ"};
-			var strlist = filterd.ConvertAll(data=>data.ToCSV(citem.GetList(), uitem.GetList()));
+			var strlist = filtered.ConvertAll(data=>data.ToCSV(citem.GetList(), uitem.GetList()));
 			strlist.Insert(0, header);
 
 			Csv.Write(strlist, filepath);

@@ -40,9 +40,9 @@ namespace App.Panels
 			};
 
 			//収入データの編集要求
-			this.IncomeDetailCtl.EditButtonClicked += (sender, settle) =>
+			this.IncomeDetailCtl.EditButtonClicked += (sender, income) =>
 			{
-				this.ChangeView(nameof(RegistIncomePanel), settle);
+				this.ChangeView(nameof(RegistIncomePanel), income);
 			};
 
 			//データ更新時のイベントを登録

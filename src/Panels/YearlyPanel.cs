@@ -192,11 +192,11 @@ namespace App.Panels
                 var userlist = userdata.GetList();
 
                 // 合計
-                var scount = slistlist.Sum(_ => _.Count);
+                var scount = slistlist.Sum(list => list.Count);
                 // With no records at all the total is zero rather than the sum over empty lists.
-                decimal sallamount = scount < 1 ? 0 : slistlist.Sum(_ => _.Sum(__ => __.PayAmount));
-                var icount = ilistlist.Sum(_ => _.Count);
-                decimal iallamount = icount < 1 ? 0 : ilistlist.Sum(_ => _.Sum(__ => __.Amount));
+                decimal sallamount = scount < 1 ? 0 : slistlist.Sum(list => list.Sum(data => data.PayAmount));
+                var icount = ilistlist.Sum(list => list.Count);
+                decimal iallamount = icount < 1 ? 0 : ilistlist.Sum(list => list.Sum(data => data.Amount));
 
                 // 表示用データ
                 Dictionary<ulong, decimal> sdic = new Dictionary<ulong, decimal>();
@@ -273,7 +273,7 @@ namespace App.Panels
         /// </summary>
         /// <param name="sender">イベント発生源</param>
         /// <param name="e">イベント引数</param>
-        private void SelectMonthCtl_SelectClicked(object sender, EventArgs e)
+        private void SelectYearCtl_SelectClicked(object sender, EventArgs e)
         {
             // Pressing the select button reloads the data for the year that is currently chosen.
             this.SetData();
@@ -498,7 +498,7 @@ namespace App.Panels
             this.SelectYearCtl.Size = new System.Drawing.Size(996, 44);
             this.SelectYearCtl.TabIndex = 2;
             this.SelectYearCtl.Year = 1753;
-            this.SelectYearCtl.SelectClicked += new System.EventHandler(this.SelectMonthCtl_SelectClicked);
+            this.SelectYearCtl.SelectClicked += new System.EventHandler(this.SelectYearCtl_SelectClicked);
             // 
             // YearlyPanel
             // 

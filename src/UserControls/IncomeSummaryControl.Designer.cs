@@ -6,7 +6,7 @@ namespace App.UserControls
         /// 必要なデザイン変数です。
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.GroupBox PaymentGrp;
+        private System.Windows.Forms.GroupBox IncomeGrp;
         private TotalAmountControl TotalCtl;
         private System.Windows.Forms.Panel CategoryPnl;
 
@@ -31,24 +31,24 @@ namespace App.UserControls
         /// </summary>
         private void InitializeComponent()
         {
-            this.PaymentGrp = new System.Windows.Forms.GroupBox();
+            this.IncomeGrp = new System.Windows.Forms.GroupBox();
             this.CategoryPnl = new System.Windows.Forms.Panel();
             this.TotalCtl = new App.UserControls.TotalAmountControl();
-            this.PaymentGrp.SuspendLayout();
+            this.IncomeGrp.SuspendLayout();
             this.SuspendLayout();
             // 
-            // PaymentGrp
+            // IncomeGrp
             // 
-            this.PaymentGrp.Controls.Add(this.CategoryPnl);
-            this.PaymentGrp.Controls.Add(this.TotalCtl);
-            this.PaymentGrp.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.PaymentGrp.Font = new System.Drawing.Font("メイリオ", 24F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.PaymentGrp.Location = new System.Drawing.Point(0, 0);
-            this.PaymentGrp.Name = "PaymentGrp";
-            this.PaymentGrp.Size = new System.Drawing.Size(549, 557);
-            this.PaymentGrp.TabIndex = 4;
-            this.PaymentGrp.TabStop = false;
-            this.PaymentGrp.Text = "収入";
+            this.IncomeGrp.Controls.Add(this.CategoryPnl);
+            this.IncomeGrp.Controls.Add(this.TotalCtl);
+            this.IncomeGrp.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.IncomeGrp.Font = new System.Drawing.Font("メイリオ", 24F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.IncomeGrp.Location = new System.Drawing.Point(0, 0);
+            this.IncomeGrp.Name = "IncomeGrp";
+            this.IncomeGrp.Size = new System.Drawing.Size(549, 557);
+            this.IncomeGrp.TabIndex = 4;
+            this.IncomeGrp.TabStop = false;
+            this.IncomeGrp.Text = "収入";
             // 
             // CategoryPnl
             // 
@@ -86,10 +86,10 @@ namespace App.UserControls
             // IncomeSummaryControl
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.Controls.Add(this.PaymentGrp);
+            this.Controls.Add(this.IncomeGrp);
             this.Name = "IncomeSummaryControl";
             this.Size = new System.Drawing.Size(549, 557);
-            this.PaymentGrp.ResumeLayout(false);
+            this.IncomeGrp.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }

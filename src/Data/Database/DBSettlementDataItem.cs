@@ -142,30 +142,30 @@ namespace App.Data.Database
 			query += string.Format("INSERT INTO {0} VALUES", this.TableName);
 			// The numbering starts at 1, and each row gets its own parameter names (?id1, ?date1
 			// and so on) so that many rows can go in one INSERT.
-			int carry = 1;
+			int index = 1;
 
 			foreach(var updateitem in updatelist)
 			{
-				values.Add(string.Format("(?id{0}, ?date{1}, ?name{2}, ?cateid{3}, ?cash{4}, ?credit{5}, ?emoney{6}, ?prepaid{7}, ?other{8}, ?return{9}, ?memo{10}, ?user{11}, ?update{12})", carry, carry, carry, carry, carry, carry, carry, carry, carry, carry, carry, carry, carry));
+				values.Add(string.Format("(?id{0}, ?date{1}, ?name{2}, ?cateid{3}, ?cash{4}, ?credit{5}, ?emoney{6}, ?prepaid{7}, ?other{8}, ?return{9}, ?memo{10}, ?user{11}, ?update{12})", index, index, index, index, index, index, index, index, index, index, index, index, index));
 
 				// パラメータ追加
-				paramlist.Add(new MySqlParameter(string.Format("?id{0}", carry), updateitem.ID));
-				paramlist.Add(new MySqlParameter(string.Format("?date{0}", carry), updateitem.Date.ToString(DATETIME_FORMAT)));
-				paramlist.Add(new MySqlParameter(string.Format("?name{0}", carry), updateitem.ItemName));
-				paramlist.Add(new MySqlParameter(string.Format("?cateid{0}", carry), updateitem.CategoryID));
-				paramlist.Add(new MySqlParameter(string.Format("?cash{0}", carry), updateitem.CashAmount));
-				paramlist.Add(new MySqlParameter(string.Format("?credit{0}", carry), updateitem.CreditAmount));
-				paramlist.Add(new MySqlParameter(string.Format("?emoney{0}", carry), updateitem.EMoneyAmount));
-				paramlist.Add(new MySqlParameter(string.Format("?prepaid{0}", carry), updateitem.PrePaidAmount));
-				paramlist.Add(new MySqlParameter(string.Format("?other{0}", carry), updateitem.OtherAmount));
-				paramlist.Add(new MySqlParameter(string.Format("?return{0}", carry), updateitem.ReturnAmount));
-				paramlist.Add(new MySqlParameter(string.Format("?memo{0}", carry), updateitem.Memo));
-				paramlist.Add(new MySqlParameter(string.Format("?user{0}", carry), updateitem.UserID));
+				paramlist.Add(new MySqlParameter(string.Format("?id{0}", index), updateitem.ID));
+				paramlist.Add(new MySqlParameter(string.Format("?date{0}", index), updateitem.Date.ToString(DATETIME_FORMAT)));
+				paramlist.Add(new MySqlParameter(string.Format("?name{0}", index), updateitem.ItemName));
+				paramlist.Add(new MySqlParameter(string.Format("?cateid{0}", index), updateitem.CategoryID));
+				paramlist.Add(new MySqlParameter(string.Format("?cash{0}", index), updateitem.CashAmount));
+				paramlist.Add(new MySqlParameter(string.Format("?credit{0}", index), updateitem.CreditAmount));
+				paramlist.Add(new MySqlParameter(string.Format("?emoney{0}", index), updateitem.EMoneyAmount));
+				paramlist.Add(new MySqlParameter(string.Format("?prepaid{0}", index), updateitem.PrePaidAmount));
+				paramlist.Add(new MySqlParameter(string.Format("?other{0}", index), updateitem.OtherAmount));
+				paramlist.Add(new MySqlParameter(string.Format("?return{0}", index), updateitem.ReturnAmount));
+				paramlist.Add(new MySqlParameter(string.Format("?memo{0}", index), updateitem.Memo));
+				paramlist.Add(new MySqlParameter(string.Format("?user{0}", index), updateitem.UserID));
 				// Every row in the batch gets the same lastupdate value. LatestState reads
 				// MAX(lastupdate) from this column.
-				paramlist.Add(new MySqlParameter(string.Format("?update{0}", carry), nowTime.ToString(DATETIME_FORMAT)));
+				paramlist.Add(new MySqlParameter(string.Format("?update{0}", index), nowTime.ToString(DATETIME_FORMAT)));
 
-				carry++;
+				index++;
 			}
 
 			query += string.Format(" {0}", string.Join(",", values));

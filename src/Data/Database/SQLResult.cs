@@ -18,7 +18,7 @@ namespace App.Data.Database
 			get { return m_result; }
 		}
 
-		public List<string> ColmunList
+		public List<string> ColumnList
 		{
 			get { return m_columnlist; }
 		}

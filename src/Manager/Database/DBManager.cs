@@ -361,7 +361,7 @@ namespace App.Manager.Database
         /// テーブルが存在するか
         /// </summary>
         /// <returns></returns>
-        protected bool ExsitTable(string tablename)
+        protected bool ExistTable(string tablename)
         {
             //DBの一覧を取得して存在をチェックします
 
