@@ -96,7 +96,7 @@ namespace App
         public static void WakeupWindow(IntPtr handle)
         {
             // 最小化か判定
-            if (IsIconic(handle)!=false)
+            if (IsIconic(handle))
             {
                 ShowWindowAsync(handle, SW_RESTORE);
             }

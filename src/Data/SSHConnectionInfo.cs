@@ -196,11 +196,11 @@ namespace App.Data
         {
             public override bool Equals(ForwardedPort x, ForwardedPort y)
             {
-                if ((object)x == null && (object)y == null)
+                if (x == null && y == null)
                 {
                     return true;
                 }
-                if ((object)x == null || (object)y == null)
+                if (x == null || y == null)
                 {
                     return false;
                 }
@@ -210,7 +210,7 @@ namespace App.Data
                 {
                     return false;
                 }
-                if ((object)x is ForwardedPortLocal && (object)y is ForwardedPortLocal)
+                if (x is ForwardedPortLocal && y is ForwardedPortLocal)
                 {
                     ForwardedPortLocal fplx = (x as ForwardedPortLocal);
                     ForwardedPortLocal fply = (y as ForwardedPortLocal);
@@ -221,7 +221,7 @@ namespace App.Data
 
                     return true;
                 }
-                if ((object)x is ForwardedPortRemote && (object)y is ForwardedPortRemote)
+                if (x is ForwardedPortRemote && y is ForwardedPortRemote)
                 {
                     ForwardedPortRemote fprx = (x as ForwardedPortRemote);
                     ForwardedPortRemote fpry = (y as ForwardedPortRemote);
@@ -241,9 +241,9 @@ namespace App.Data
             public override int GetHashCode(ForwardedPort obj)
             {
                 // A null port throws here, although Equals accepts nulls.
-                if ((object)obj == null) { throw new ArgumentNullException("obj"); }
+                if (obj == null) { throw new ArgumentNullException("obj"); }
 
-                if((object)obj is ForwardedPortLocal)
+                if(obj is ForwardedPortLocal)
                 {
                     ForwardedPortLocal fpl = (obj as ForwardedPortLocal);
                     return fpl.Host.GetHashCode() ^ fpl.Port.GetHashCode() ^ fpl.BoundHost.GetHashCode() ^ fpl.BoundPort.GetHashCode();

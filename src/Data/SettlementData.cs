@@ -45,7 +45,7 @@ namespace App.Data
         {
             // An out-of-range index falls back to the first label, the date label, rather than
             // throwing.
-            try { return StringList[(int)value]; } catch { return StringList[0]; }
+            try { return StringList[value]; } catch { return StringList[0]; }
         }
         public static string GetString(string name)
         {
@@ -63,7 +63,7 @@ namespace App.Data
 
                 if(id < 0) { return SettlementDataTypeEnum.Memo; }
 
-                return (SettlementDataTypeEnum)Enum.ToObject(typeof(SettlementDataTypeEnum), id);
+                return (SettlementDataTypeEnum)id;
             }
             catch { return SettlementDataTypeEnum.Memo; }
         }
@@ -687,7 +687,7 @@ namespace App.Data
             m_item_name = strs[iCol++];
             var cat = clist.Find((cdata) => { return cdata.Name == strs[iCol]; });
             // An unknown category name falls back to ID 1.
-            m_category_id = (ulong)(cat?.ID ?? 1);
+            m_category_id = cat?.ID ?? 1;
             ++iCol;
 
             // decimal.Parse uses the current culture, so the file's number format must match the

@@ -21,7 +21,7 @@ namespace App.Dialog
         {
             MessageTxb.Text = DataManager.GetInstance().AppName;
             VersionTxb.Text = DataManager.GetInstance().AppVersion.ToString();
-            CreditTxb.Text = $"© Welvozo 2018";
+            CreditTxb.Text = "© Welvozo 2018";
             // The link spans the label's whole text, and LinkData carries the address opened on
             // click.
             LinkLbl.Links.Add(0, LinkLbl.Text.Length, DataManager.GetInstance().AppLink);

@@ -56,9 +56,8 @@ namespace App.UserControls
             this.IdxLbl.Text = data.Idx.ToString();
 
             // 選択リストデータ取得
-            string[] arry = SettlementDataType.StringList;
             this.TypeCmb.Items.Clear();
-            this.TypeCmb.Items.AddRange(arry);
+            this.TypeCmb.Items.AddRange(SettlementDataType.StringList);
 
             // データ値セット
             this.m_source = data.Data;

@@ -64,7 +64,7 @@ namespace App.Data.Credit
 				if (pos < 0)
 				    return CreditTypeEnum.Other;
 
-				return (CreditTypeEnum) Enum.ToObject(typeof(CreditTypeEnum), pos);
+				return (CreditTypeEnum) pos;
 			}
 			catch
 			{

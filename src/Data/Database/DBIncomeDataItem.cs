@@ -140,7 +140,7 @@ namespace App.Data.Database
             int index = 1;
             foreach (IncomeData data in updatelist)
             {
-                valuelist.Add(string.Format("(?id{0}, ?date{1}, ?name{2}, ?cateid{3}, ?amount{4}, ?memo{5}, ?user{6}, ?update{7})", index, index, index, index, index, index, index, index));
+                valuelist.Add(string.Format("(?id{0}, ?date{0}, ?name{0}, ?cateid{0}, ?amount{0}, ?memo{0}, ?user{0}, ?update{0})", index));
                 paramlist.Add(new MySqlParameter(string.Format("?id{0}", index), data.ID));
                 paramlist.Add(new MySqlParameter(string.Format("?date{0}", index), data.Date.ToString(DATETIME_FORMAT)));
                 paramlist.Add(new MySqlParameter(string.Format("?name{0}", index), data.ItemName));

@@ -152,7 +152,7 @@ namespace App.Data.Database
                     list[i].ID,
                     i,
                     list[i].Order,
-                    list[i].LastUpdate.ToString((DATETIME_FORMAT)));
+                    list[i].LastUpdate.ToString(DATETIME_FORMAT));
                 paramlist.Add(new MySqlParameter(string.Format("?name{0}", i), list[i].Name));
             }
             // Drops the comma left by the last tuple.
@@ -211,7 +211,6 @@ namespace App.Data.Database
 
             DBManager dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager;
 
-            SQLResult result = new SQLResult();
             lock (dbmanager)
             {
                 dbmanager.Execute(sql);

@@ -88,9 +88,9 @@ namespace App.Data.Database
 			query += string.Format(" WHERE DATE(date) BETWEEN {0} AND {1}", daterange.StartDate.Date.ToString(DATE_FORMAT), daterange.EndDate.Date.ToString(DATE_FORMAT));
 			query += ";";
 
-			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager as DBManager;
+			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager;
 
-			SQLResult sqlres = new SQLResult();
+			SQLResult sqlres = null;
 
 			lock (dbmanager)
 			{
@@ -146,7 +146,7 @@ namespace App.Data.Database
 
 			foreach(var updateitem in updatelist)
 			{
-				values.Add(string.Format("(?id{0}, ?date{1}, ?name{2}, ?cateid{3}, ?cash{4}, ?credit{5}, ?emoney{6}, ?prepaid{7}, ?other{8}, ?return{9}, ?memo{10}, ?user{11}, ?update{12})", index, index, index, index, index, index, index, index, index, index, index, index, index));
+				values.Add(string.Format("(?id{0}, ?date{0}, ?name{0}, ?cateid{0}, ?cash{0}, ?credit{0}, ?emoney{0}, ?prepaid{0}, ?other{0}, ?return{0}, ?memo{0}, ?user{0}, ?update{0})", index));
 
 				// パラメータ追加
 				paramlist.Add(new MySqlParameter(string.Format("?id{0}", index), updateitem.ID));
@@ -175,7 +175,7 @@ namespace App.Data.Database
 			query += " creditamount = VALUES(`creditamount`), emoneyamount = VALUES(`emoneyamount`), prepaidamount = VALUES(`prepaidamount`), otheramount = VALUES(`otheramount`),";
             query += " returnamount = VALUES(`returnamount`), memo = VALUES(`memo`), userid = VALUES(`userid`), lastupdate = VALUES(`lastupdate`);";
 
-			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager as DBManager;
+			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager;
 
 			lock (dbmanager)
 			{
@@ -215,7 +215,7 @@ namespace App.Data.Database
 			// The ids are unsigned numbers joined straight into the IN list.
 			query += string.Format(" WHERE id IN ({0});", string.Join(",", idlist));
 
-			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager as DBManager;
+			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager;
 
 			lock (dbmanager)
 			{
@@ -250,7 +250,7 @@ namespace App.Data.Database
 
 			query += string.Format(" WHERE id IN ({0});", string.Join(",", idlist));
 
-			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager as DBManager;
+			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager;
 
 			lock (dbmanager)
 			{
@@ -279,7 +279,7 @@ namespace App.Data.Database
 			query += string.Format("DELETE FROM {0}", TableName);
 			query += string.Format(" WHERE id IN ({0});", string.Join(",", idlist.ConvertAll(id => id.ToString())));
 
-			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager as DBManager;
+			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager;
 
 			lock (dbmanager)
 			{
@@ -299,9 +299,9 @@ namespace App.Data.Database
 			query += string.Format(" WHERE DATE(date) BETWEEN {0} AND {1}", daterange.StartDate.Date.ToString(DATE_FORMAT), daterange.EndDate.Date.ToString(DATE_FORMAT));
 			query += ";";
 
-			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager as DBManager;
+			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager;
 
-			SQLResult sqlres = new SQLResult();
+			SQLResult sqlres = null;
 
 			lock (dbmanager)
 			{

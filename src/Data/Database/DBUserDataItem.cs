@@ -76,7 +76,7 @@ namespace App.Data.Database
 		{
 			string query = string.Format("SELECT * FROM {0};", TableName);
 
-			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager as DBManager;
+			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager;
 
 			SQLResult sqlres = null;
 
@@ -90,7 +90,7 @@ namespace App.Data.Database
 
 			// The fields are read by position, so they must keep the column order id, name,
 			// lastupdate from CreateTable.
-			return sqlres.Result.ConvertAll(new Converter<object[], UserData>(obj =>
+			return sqlres.Result.ConvertAll(obj =>
 			{
 				return new UserData()
 				{
@@ -98,7 +98,7 @@ namespace App.Data.Database
 					Name = (string) obj[1],
 					LastUpdate = (DateTime) obj[2],
 				};
-			}));
+			});
 		}
 
 		/// <summary>
@@ -128,7 +128,7 @@ namespace App.Data.Database
 
 			query += " ON DUPLICATE KEY UPDATE name = VALUES(`name`), lastupdate = VALUES(`lastupdate`);";
 
-			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager as DBManager;
+			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager;
 
 			lock (dbmanager)
 			{
@@ -146,7 +146,7 @@ namespace App.Data.Database
 			query += string.Format("DELETE FROM {0}", TableName);
 			query += string.Format(" WHERE id IN ({0});", string.Join(",", idlist.ConvertAll(id => id.ToString())));
 
-			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager as DBManager;
+			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager;
 
 			lock (dbmanager)
 			{
@@ -163,7 +163,7 @@ namespace App.Data.Database
 			string query = string.Empty;
 			query += string.Format("SELECT COUNT(id), MAX(lastupdate) FROM {0};", TableName);
 
-			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager as DBManager;
+			var dbmanager = (DataManager.GetInstance() as DataManagerDB).DBManager;
 
 			SQLResult sqlres = null;
 

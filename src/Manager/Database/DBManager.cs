@@ -63,7 +63,7 @@ namespace App.Manager.Database
                 return false;
             }
 
-            var dbinfo = info.DBInfo as DBInfo;
+            var dbinfo = info.DBInfo;
 
             try
             {
@@ -347,7 +347,7 @@ namespace App.Manager.Database
         /// <returns></returns>
         protected List<string> GetTableList()
         {
-            string sql = $"show tables;";
+            string sql = "show tables;";
 
             var res = Execute(sql, SQLExecuteType.Reader);
             //名前順にソートして返す
@@ -376,8 +376,6 @@ namespace App.Manager.Database
         /// <returns>成否</returns>
         public bool ResetTable(IDBItem table)
         {
-            var res = new SQLResult();
-
             // The lock only keeps ResetTable calls on this instance apart. Other methods do not
             // take it.
             lock (this)
