@@ -168,7 +168,7 @@ namespace App.Data
 			// Only the first row's column count is checked. Later rows are read by index.
 			if(datalist[0].Count != 6)
 			{
-				throw new FormatException("データの項目数が異なります。");
+				throw new FormatException(Constant.COLUMN_COUNT_EXCEPTION);
 			}
 
 			//現在のデータを取得しておく

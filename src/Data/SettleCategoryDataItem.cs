@@ -158,7 +158,7 @@ namespace App.Data
 			
 			if(datalist[0].Count != 1)
 			{
-				throw new FormatException("データの項目数が異なります。");
+				throw new FormatException(Constant.COLUMN_COUNT_EXCEPTION);
 			}
 
 			//現在のデータを取得しておく

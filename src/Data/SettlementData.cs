@@ -363,7 +363,7 @@ namespace App.Data
 
             // Only the first row's column count is checked; later rows must also have at least one
             // column.
-            if (csvdatas[0].Count != 1) { throw new FormatException("データの項目数が異なります。"); }
+            if (csvdatas[0].Count != 1) { throw new FormatException(Constant.COLUMN_COUNT_EXCEPTION); }
 
             //キャッシュを更新しておく。
             GetList();

@@ -534,9 +534,8 @@ namespace App.Panels
         /// <param name="e">イベント情報</param>
         private void ImportCreditBtn_Click(object sender, EventArgs e)
         {
-            // Switches to another panel by its registered name; the string must match that panel's
-            // name.
-            ChangeView("ImportCreditPanel");
+            // Switches to another panel by the name it is registered under.
+            ChangeView(nameof(ImportCreditPanel));
         }
     }
 }
