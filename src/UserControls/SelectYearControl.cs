@@ -129,9 +129,9 @@ namespace App.UserControls
         private void LastYearBtn_Click(object sender, EventArgs e)
         {
             // Holds the current fiscal year; one is subtracted below.
-            int lastYear = Common.Util.Convert.DateTime.GetFiscalYear(System.DateTime.Today);
+            int thisYear = Common.Util.Convert.DateTime.GetFiscalYear(System.DateTime.Today);
 
-            this.m_range.StartDate = Common.Util.Convert.DateTime.FirstOfFiscalYear(lastYear - 1);
+            this.m_range.StartDate = Common.Util.Convert.DateTime.FirstOfFiscalYear(thisYear - 1);
             this.m_range.EndDate = Common.Util.Convert.DateTime.LastOfFiscalYear(this.Year);
             this.TargetDt.Value = this.m_range.StartDate;
         }
